@@ -1,0 +1,114 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace StorageManager.Tests
+{
+    public class AccountManagerTests : StorageTest
+    {
+        static AccountManager OpenFromMenu(Form1 form)
+        {
+            var menu = (MenuStrip)Find<Control>(form, "menuStrip1");
+            ((ToolStripMenuItem)menu.Items["accountToolStripMenuItem"]).DropDownItems["manageAccountsToolStripMenuItem"].PerformClick();
+            return Application.OpenForms.OfType<AccountManager>().Single();
+        }
+
+        [Fact]
+        public void SavingASettingMakesItCurrentAndForm1ReloadsFromIt()
+        {
+            Tables(Second).CreateTable("other");
+            var form = new Form1();
+            var window = OpenFromMenu(form);
+            Find<TextBox>(window, "txtSettingName").Text = "switched";
+            Find<TextBox>(window, "txtAccountName").Text = Second.AccountName;
+            Find<TextBox>(window, "txtSharedKey").Text = Second.SharedKey;
+
+            try
+            {
+                Click(Find<Button>(window, "btnSave"));
+
+                Assert.Equal(Second.AccountName, AccountManager.CurrentAccount.AccountName);
+                Assert.EndsWith("[Account: switched]", form.Text);
+                Assert.Equal("1 Tables", Find<Label>(form, "labelTableCount").Text);
+                Assert.True(window.IsDisposed);
+                // The next start loads the last account from its file.
+                Assert.Equal("switched", Properties.Settings.Default.LastAccount);
+                Assert.Equal(Second.SharedKey, AzureStorageAccount.LoadSetting(Properties.Settings.Default.LastAccount).SharedKey);
+            }
+            finally
+            {
+                File.Delete("[AccountSetting]SWITCHED.xml");
+            }
+        }
+
+        [Fact]
+        public void ChoosingAListedSettingLoadsItIntoTheWindow()
+        {
+            // The window lists the startup folder and loads from the current one, as the program
+            // does when started from its output folder.
+            string testFolder = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Application.StartupPath);
+            Second.SettingName = "listed";
+            AzureStorageAccount.Save(Second);
+            try
+            {
+                var window = OpenFromMenu(new Form1());
+                var list = Find<ListBox>(window, "listBoxSettings");
+
+                list.SetSelected(list.Items.IndexOf("listed"), true);
+                Assert.Equal(Second.SharedKey, Find<TextBox>(window, "txtSharedKey").Text);
+                Click(Find<Button>(window, "btnSave"));
+
+                Assert.Equal(Second.AccountName, AccountManager.CurrentAccount.AccountName);
+                Assert.Equal("listed", AccountManager.CurrentAccount.SettingName);
+            }
+            finally
+            {
+                File.Delete(Second.FileName);
+                Directory.SetCurrentDirectory(testFolder);
+            }
+        }
+
+        [Fact]
+        public void AnEmptySharedKeyIsRefused()
+        {
+            var window = new AccountManager();
+            bool changed = false;
+            window.SettingsChanged += setting => changed = true;
+            Find<TextBox>(window, "txtAccountName").Text = "refused";
+
+            Assert.True(Answer(DialogResult.OK, () => Click(Find<Button>(window, "btnSave"))));
+
+            Assert.False(changed);
+            Assert.Same(Account, AccountManager.CurrentAccount);
+            Assert.False(File.Exists("[AccountSetting]REFUSED.xml"));
+        }
+    }
+
+    public class AzureStorageAccountTests
+    {
+        [Fact]
+        public void SettingsAreFoundByNameOrFileNameAndABadFileGivesNull()
+        {
+            var setting = AzureStorageAccount.Create("account", "a2V5");
+            Assert.Equal("[AccountSetting]ACCOUNT.xml", setting.FileName);
+            setting.SettingName = "Dev";
+            AzureStorageAccount.Save(setting);
+            File.WriteAllText("[AccountSetting]BROKEN.xml", "<AzureStorageAccount>");
+            try
+            {
+                Assert.Equal("[AccountSetting]DEV.xml", setting.FileName);
+                Assert.Equal("a2V5", AzureStorageAccount.LoadSetting("dev").SharedKey);
+                Assert.Equal("Dev", AzureStorageAccount.LoadSetting("[AccountSetting]DEV.xml").SettingName);
+                Assert.Null(AzureStorageAccount.LoadSetting("broken"));
+                Assert.Null(AzureStorageAccount.LoadSetting("missing"));
+            }
+            finally
+            {
+                File.Delete(setting.FileName);
+                File.Delete("[AccountSetting]BROKEN.xml");
+            }
+        }
+    }
+}
