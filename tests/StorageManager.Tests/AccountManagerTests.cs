@@ -32,7 +32,8 @@ namespace StorageManager.Tests
                 Assert.EndsWith("[Account: switched]", form.Text);
                 Assert.Equal("1 Tables", Find<Label>(form, "labelTableCount").Text);
                 Assert.True(window.IsDisposed);
-                // The next start loads the last account from its file.
+                // The next start reads the last account back and loads it from its file.
+                Properties.Settings.Default.Reload();
                 Assert.Equal("switched", Properties.Settings.Default.LastAccount);
                 Assert.Equal(Second.SharedKey, AzureStorageAccount.LoadSetting(Properties.Settings.Default.LastAccount).SharedKey);
             }

@@ -97,6 +97,7 @@ namespace StorageManager.Tests
 
             Assert.Equal(Folder, Find<Label>(form, "lblPath").Text);
             Assert.True(Find<Button>(form, "btnCopy").Enabled);
+            Properties.Settings.Default.Reload();
             Assert.Equal(Folder, Properties.Settings.Default.LastSavePath);
         }
 
