@@ -16,10 +16,10 @@ namespace Microsoft.Samples.ServiceHosting.StorageClient
             Base64Key = base64Key;
         }
 
-        public Uri BaseUri { get; private set; }
-        public bool? UsePathStyleUris { get; private set; }
-        public string AccountName { get; private set; }
-        public string Base64Key { get; private set; }
+        internal Uri BaseUri { get; private set; }
+        internal bool? UsePathStyleUris { get; private set; }
+        internal string AccountName { get; private set; }
+        internal string Base64Key { get; private set; }
 
         /// <summary>
         /// The account's service address, e.g. "http://blob.core.windows.net" with account "dev" gives
