@@ -25,7 +25,7 @@ namespace StorageManager.Repositories
 
         public int Count()
         {
-            return _qs.ListQueues().Count();
+            return List().Count;
         }
     }
 }

@@ -25,7 +25,7 @@ namespace StorageManager.Repositories
 
         public int Count()
         {
-            return _ts.ListTables().Count();
+            return List().Count;
         }
     }
 }

@@ -64,12 +64,15 @@ namespace StorageManager.Tests
 
         static void Clear(AzureStorageAccount account)
         {
-            foreach (var table in Tables(account).Query().ToList())
-                Tables(account).DeleteTable(table.Name);
-            foreach (var queue in Queues(account).GetQueues().ToList())
-                Queues(account).DeleteQueue(queue.Name);
-            foreach (var container in Blobs(account).GetBlobContainers().ToList())
-                Blobs(account).DeleteBlobContainer(container.Name);
+            var tables = Tables(account);
+            foreach (var table in tables.Query().ToList())
+                tables.DeleteTable(table.Name);
+            var queues = Queues(account);
+            foreach (var queue in queues.GetQueues().ToList())
+                queues.DeleteQueue(queue.Name);
+            var blobs = Blobs(account);
+            foreach (var container in blobs.GetBlobContainers().ToList())
+                blobs.DeleteBlobContainer(container.Name);
         }
 
         protected void PutBlob(string container, string name, string content)
