@@ -73,12 +73,11 @@ namespace StorageManager
         }
 
         /// <summary>
-        /// Writes to FileName relative to the current directory, replacing any file with the same
-        /// setting name.
+        /// Writes to FileName in the startup folder, replacing any file with the same setting name.
         /// </summary>
         public static void Save(AzureStorageAccount setting)
         {
-            using (var f = File.Create(setting.FileName))
+            using (var f = File.Create(Path.Combine(Application.StartupPath, setting.FileName)))
             {
                 XmlSerializer x = new XmlSerializer(typeof(AzureStorageAccount));
                 x.Serialize(f, setting);
@@ -89,13 +88,12 @@ namespace StorageManager
         {
             List<string> settingNames = new List<string>();
 
-            // Scans the startup folder, whereas LoadSetting opens the bare file name against the
-            // current directory; these match only when the two folders coincide.
+            // Scans the startup folder, where Save writes and LoadSetting reads.
             DirectoryInfo dI = new DirectoryInfo(Application.StartupPath);
             var xmlFiles = dI.GetFiles().Where(file => file.Name.StartsWith(FilePrefix)).Select(file => file.Name).ToList();
 
-            // A file that fails to load yields null here, which throws on SettingName.
-            xmlFiles.ForEach(f => settingNames.Add(LoadSetting(f).SettingName));
+            // A file that fails to load yields null here and is left out.
+            xmlFiles.Select(f => LoadSetting(f)).Where(s => s != null).ToList().ForEach(s => settingNames.Add(s.SettingName));
 
             return settingNames;
         }
@@ -117,7 +115,7 @@ namespace StorageManager
             // Any read or deserialization error is swallowed and the caller gets null.
             try
             {
-                using (var f = File.OpenRead(file))
+                using (var f = File.OpenRead(Path.Combine(Application.StartupPath, file)))
                 {
                     XmlSerializer x = new XmlSerializer(typeof(AzureStorageAccount));
                     return (AzureStorageAccount)x.Deserialize(f);

@@ -332,9 +332,11 @@ namespace StorageManager {
             this.ActionScopeChanged(ActionScope.Container);
 
             // Blobs and container properties are shown only for exactly one selected container.
-            // With zero or several selected, the blob list is emptied instead.
+            // With zero or several selected, the blob list is emptied instead, and the Container
+            // scope is set again as below, since clearing a selected blob switches it to Blob.
             if (listitems.Count != 1) {
                 this.listBoxBlobs.Items.Clear();
+                this.ActionScopeChanged(ActionScope.Container);
                 if (this.containerPropControl != null)
                     this.containerPropControl.ClearProperties();
             } else {

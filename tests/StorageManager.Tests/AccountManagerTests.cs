@@ -39,17 +39,16 @@ namespace StorageManager.Tests
             }
             finally
             {
-                File.Delete("[AccountSetting]SWITCHED.xml");
+                File.Delete(Path.Combine(Application.StartupPath, "[AccountSetting]SWITCHED.xml"));
             }
         }
 
         [Fact]
         public void ChoosingAListedSettingLoadsItIntoTheWindow()
         {
-            // The window lists the startup folder and loads from the current one, as the program
-            // does when started from its output folder.
+            // The program may be started from another folder than its own.
             string testFolder = Directory.GetCurrentDirectory();
-            Directory.SetCurrentDirectory(Application.StartupPath);
+            Directory.SetCurrentDirectory(Folder);
             Second.SettingName = "listed";
             AzureStorageAccount.Save(Second);
             try
@@ -66,8 +65,8 @@ namespace StorageManager.Tests
             }
             finally
             {
-                File.Delete(Second.FileName);
                 Directory.SetCurrentDirectory(testFolder);
+                File.Delete(Path.Combine(Application.StartupPath, Second.FileName));
             }
         }
 
@@ -83,7 +82,7 @@ namespace StorageManager.Tests
 
             Assert.False(changed);
             Assert.Same(Account, AccountManager.CurrentAccount);
-            Assert.False(File.Exists("[AccountSetting]REFUSED.xml"));
+            Assert.False(File.Exists(Path.Combine(Application.StartupPath, "[AccountSetting]REFUSED.xml")));
         }
     }
 
@@ -96,7 +95,8 @@ namespace StorageManager.Tests
             Assert.Equal("[AccountSetting]ACCOUNT.xml", setting.FileName);
             setting.SettingName = "Dev";
             AzureStorageAccount.Save(setting);
-            File.WriteAllText("[AccountSetting]BROKEN.xml", "<AzureStorageAccount>");
+            string broken = Path.Combine(Application.StartupPath, "[AccountSetting]BROKEN.xml");
+            File.WriteAllText(broken, "<AzureStorageAccount>");
             try
             {
                 Assert.Equal("[AccountSetting]DEV.xml", setting.FileName);
@@ -107,8 +107,8 @@ namespace StorageManager.Tests
             }
             finally
             {
-                File.Delete(setting.FileName);
-                File.Delete("[AccountSetting]BROKEN.xml");
+                File.Delete(Path.Combine(Application.StartupPath, setting.FileName));
+                File.Delete(broken);
             }
         }
     }
