@@ -31,8 +31,7 @@ namespace StorageManager.Repositories
             var blobProperties = GetBlobPropertiesInContainer(containerName);
             // An empty container writes nothing and returns false, so false means "no blobs", not
             // failure.
-            bool cannotDownload = blobProperties.Count() == 0;
-            if (cannotDownload) return false;
+            if (blobProperties.Count() == 0) return false;
 
             var container = _bs.GetBlobContainer(containerName);
 
@@ -75,7 +74,7 @@ namespace StorageManager.Repositories
             using (FileStream fileStream = File.Create(path))
             {
                 BlobContents blobContents = new BlobContents(fileStream);
-                var blobProperties = container.GetBlob(blobName, blobContents, false);
+                container.GetBlob(blobName, blobContents, false);
             }
         }
 
@@ -106,7 +105,7 @@ namespace StorageManager.Repositories
             var container = _bs.GetBlobContainer(containerName);
             // Lists flat (no hierarchy) with an empty prefix; entries that are not BlobProperties
             // come out as null.
-            return container.ListBlobs("", false).Select(blopProp => blopProp as BlobProperties);
+            return container.ListBlobs("", false).Select(blobProp => blobProp as BlobProperties);
         }
 
         public BlobProperties GetBlobProperties(string containerName, string blobName)
