@@ -46,7 +46,7 @@ namespace StorageManager {
             this.CurrentActionScope = action;
             // The path only has to be non-empty here. Whether the folder exists is checked only in
             // btnSetLocation_Click.
-            Boolean pathIsValid = lblPath.Text.Trim().Length > 0 ? true : false;
+            Boolean pathIsValid = lblPath.Text.Trim().Length > 0;
 
             switch (action) {
                 case ActionScope.None:
